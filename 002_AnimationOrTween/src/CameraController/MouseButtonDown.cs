@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace CameraController{
+	/// <summary>
+	/// Numbers match Unity's mouse button indices: 0 left, 1 right, 2 middle.
+	/// </summary>
+	enum MouseButtonDown {
+		MBD_LEFT=0,
+		MBD_RIGHT,
+		MBD_MIDDLE
+	}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class gamestartbutton : MonoBehaviour {
+	
+	public void OnClick(){
+		// Does not start play directly; only switches the controller to ready mode.
+		gameprocess.Instance.setmode (gameprocess.GameStatus.ReadyMode);
+	}
+}
+
+
+
+
+public class pausebutton : MonoBehaviour {
+	
+	public void OnClick(){
+		gameprocess.Instance.pause();
+	}
+}
