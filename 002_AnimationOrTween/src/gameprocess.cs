@@ -557,7 +557,7 @@ public class gameprocess : MonoBehaviour {
 										m_players [i].m_spike = true;
 									else
 										m_players [i].m_spike = false;
-									m_players [i].m_slideindex = info.GetSlideindex ();
+									m_players [i].m_slideindex = (int)info.GetSlideindex ();
 					
 									m_players [i].m_slidedir = info.GetSlidingdir ();
 					
