@@ -177,7 +177,7 @@ public class Networker : MonoBehaviour
                 if (size_index == 4)
                     break;
 
-                index = 0;
+                index -= bytes.Length;
             }
         }
         if (size_index >= 4)
@@ -211,7 +211,7 @@ public class Networker : MonoBehaviour
 
                 if (type_index == 4)
                     break;
-                index = 0;
+                index -= bytes.Length;
             }
         }
         if (type_index >= 4)
@@ -244,10 +244,10 @@ public class Networker : MonoBehaviour
                         m_Index++;
                     }
 
-                    if (m_Index == bytes.Length)
+                    if (m_Index >= bytes.Length)
                     {
                         m_DataList.Remove(bytes);
-                        m_Index = 0;
+                        m_Index -= bytes.Length;
                     }
 
                     // 데이터가 다 쓰여졌으면, 브레이크 
