@@ -59,7 +59,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public Vector3 point;
 		public float distance;
 	}
 
@@ -90,7 +89,6 @@ namespace UnityEngine
 					found = true;
 					hitInfo.collider = box;
 					hitInfo.distance = enter;
-					hitInfo.point = ray.origin + ray.direction * enter;
 				}
 			}
 			return found;
@@ -148,7 +146,6 @@ namespace UnityEngine
 		}
 
 		public void SetColor(string name, Color value) { colors[name] = value; }
-		public Color GetColor(string name) { Color c; colors.TryGetValue(name, out c); return c; }
 	}
 
 	/// <summary>
