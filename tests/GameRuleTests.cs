@@ -97,7 +97,42 @@ public class GameRuleTests
 	}
 
 	[Fact]
-	public void PredictionStopsAtTheFloor()
+	public void AiSpikesFromNearTheNetNeverGoDownButFromFurtherBackSometimesDo()
+	{
+		Launch();
+		ball b = Process.m_ball;
+		foreach (player ai in Process.m_players)
+		{
+			float side = ai.m_position == player.Position.LEFT ? -1f : 1f;
+			bool down = false;
+			for (int i = 0; i < 30; i++)
+			{
+				ai.transform.position = new Vector3(side * 0.5f, 1f, 0f);
+				ai.OnSpike();
+				Assert.True(b.moving.y >= 0f);
+				ai.transform.position = new Vector3(side * 1f, 1f, 0f);
+				ai.OnSpike();
+				down |= b.moving.y < 0f;
+			}
+			Assert.True(down);
+		}
+	}
+
+	[Fact]
+	public void AirborneAiMovesTowardTheBallOnceAFrame()
+	{
+		Launch();
+		player left = Process.m_players[0];
+		left.transform.position = new Vector3(-1.5f, 0f, 0f);
+		left.jump = 0.1f;
+		Process.m_ball.transform.position = new Vector3(-0.6f, 2.5f, 0f);
+		Process.m_ball.moving = Vector2.zero;
+		left.process();
+		Assert.Equal(-1.5f + 2f * Time.deltaTime, left.transform.position.x, 4);
+	}
+
+	[Fact]
+	public void PredictionBouncesUpOffTheNetTopAndStopsAtTheFloor()
 	{
 		Launch();
 		ball b = Process.m_ball;
@@ -109,6 +144,12 @@ public class GameRuleTests
 		Assert.True(steps < 10000);
 		Assert.True(prediction.position.y < 0.215f);
 		Assert.Equal(new Vector3(1f, 0.5f, 0f), b.transform.position);
+
+		b.transform.position = new Vector3(0.1f, 1f, 0f);
+		b.moving = new Vector2(0f, -0.1f);
+		prediction = new tempball(b.gameObject);
+		prediction.update();
+		Assert.True(prediction.moving.y > 0f);
 	}
 
 	[Fact]

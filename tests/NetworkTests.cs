@@ -8,7 +8,8 @@ using static Play;
 
 /// <summary>
 /// The Bluetooth receive bridge: framed packets in the plugin's text form, split across calls,
-/// reach the Protocol handlers on the next frames.
+/// reach the Protocol handlers on the next frames; bytes left from before a reconnect are dropped,
+/// and a packet that fails to decode changes nothing.
 /// </summary>
 public class NetworkTests
 {
@@ -33,6 +34,8 @@ public class NetworkTests
 		Launch();
 		Process.startmultiplay();
 		Networker.Instance._OnConnect("");
+		Networker.Instance._OnReceive("0000");
+		Networker.Instance._OnConnect("");
 		Process.synccount = 5;
 
 		SENDINFO keys = new SENDINFO();
@@ -50,7 +53,7 @@ public class NetworkTests
 		all.SetSynccount(3);
 		SetScore score = new SetScore();
 		score.SetWinner(1);
-		byte[] bytes = new[] { Framed(new PlayReady()), Framed(keys), Framed(new ScoreInfo()), Framed(all), Framed(score) }.SelectMany(b => b).ToArray();
+		byte[] bytes = new[] { Framed(new PlayReady()), Framed(keys), Framed(new ScoreInfo()), Framed(all), Framed(score), BigEndian(4).Concat(BigEndian(SetScore.StaticTypeInfo().Id)).ToArray() }.SelectMany(b => b).ToArray();
 		string text = string.Concat(bytes.Select(b => "" + (char)('0' + (b >> 4)) + (char)('0' + (b & 15))));
 
 		for (int at = 0; at < text.Length; at += 14)

@@ -140,6 +140,10 @@ public class PacketTests
 		Assert.Equal(-0.064f, read.GetBall().GetMovingx());
 		Assert.Equal(0.3f, read.GetBall().GetChile());
 		Assert.Equal(77u, read.GetSynccount());
+
+		SENDALLINFO copy = (SENDALLINFO)msg.Clone();
+		copy.Clear();
+		Assert.Equal(0.5f, msg.GetBall().GetBallx());
 	}
 
 	[Fact]

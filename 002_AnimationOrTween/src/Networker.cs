@@ -47,6 +47,10 @@ public class Networker : MonoBehaviour
     {
         Debug.Log("CF_OnConnect");
         Instance.OnConnect(null);
+        lock (m_DataList)
+        {
+            m_DataList.Clear();
+        }
         m_Index = 0;
         m_PacketSize = -1;
     }

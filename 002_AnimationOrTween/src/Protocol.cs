@@ -11,8 +11,8 @@ public static class Protocol
 	{
 		Debug.Log("On_PlayReady-----------------------------------");
 		PlayReady msg = new PlayReady();
-		// A message that fails to decode is dropped here only when a link is present.
-		if (msg.Deserialize(stream) == false && link != null)
+		// A message that fails to decode is dropped.
+		if (msg.Deserialize(stream) == false)
 		{
 			Debug.Log("Deserialize Faile");
 			return;
@@ -28,7 +28,7 @@ public static class Protocol
 	{
 		SetScore msg = new SetScore();
 		Debug.Log("ON_SETSCORE");
-		if (msg.Deserialize(stream) == false && link != null)
+		if (msg.Deserialize(stream) == false)
 		{
 			Debug.Log("Deserialize Faile");
 			return;
@@ -44,7 +44,7 @@ public static class Protocol
 	public static void On_SENDINFO(SpringCat.NET.Wave.Link link, Stream stream)
 	{
 		SENDINFO msg = new SENDINFO();
-		if (msg.Deserialize(stream) == false && link != null)
+		if (msg.Deserialize(stream) == false)
 		{
 			Debug.Log("Deserialize Faile");
 			return;
@@ -60,7 +60,7 @@ public static class Protocol
 		Debug.Log("ON_SENDALLIFNO");
 
 		SENDALLINFO msg = new SENDALLINFO();
-		if (msg.Deserialize(stream) == false && link != null)
+		if (msg.Deserialize(stream) == false)
 		{
 			Debug.Log("Deserialize Faile");
 			return;

@@ -78,8 +78,8 @@ public class ball : MonoBehaviour {
 		// framerate is 0 only on the first frame of each 0.04 s tick, so rotation, spin and
 		// gravity step at a fixed rate rather than per frame.
 		if(framerate==0){
-			// Atan2 / PI * 360 is twice the heading in degrees; a heading of 45 degrees gives 90.
-			Quaternion rot= new Quaternion (); rot.eulerAngles = new Vector3 (0.0f, 0.0f, Mathf.Atan2 (moving.y, moving.x) / Mathf.PI * 360); this.ballimg.transform.localRotation = rot;
+			// Atan2 / PI * 180 is the heading in degrees; a heading of 45 degrees gives 45.
+			Quaternion rot= new Quaternion (); rot.eulerAngles = new Vector3 (0.0f, 0.0f, Mathf.Atan2 (moving.y, moving.x) / Mathf.PI * 180); this.ballimg.transform.localRotation = rot;
 			this.frame++;
 			float add = 0;
 			// chile accumulates x velocity; a negative total is shifted by +0.5 before being

@@ -451,7 +451,7 @@ MonoBehaviour
             }
             if (slideflag)
             {
-                float slideangle = 0f;
+                float slideangle = 90f;
                 if (xpos < 0f)
                 {
                     m_slidedir = 0;
@@ -589,10 +589,10 @@ MonoBehaviour
                         {
                             targetobject = "targetpointright";
                         }
-                    }
-                    else if (m_position == Position.LEFT)
-                    {
-                        targetobject = "targetpointright";
+                        else if (m_position == Position.LEFT)
+                        {
+                            targetobject = "targetpointright";
+                        }
                     }
 
                     float t = transform.FindChild(targetobject).localPosition.x;
@@ -663,7 +663,6 @@ MonoBehaviour
             }
             else
             {
-                transform.position += new Vector3(movingx, 0f, 0f);
                 curmoving = new Vector2(movingx, 0.0f);
                 if (movingx != 0f) m_animator.SetBool("moving", true);
             }
@@ -905,7 +904,7 @@ MonoBehaviour
         {
             if (m_playertype == PlayerType.Ai)
             {
-                if (transform.position.x < -0.9)
+                if (transform.position.x > -0.9)
                 {
                     if (moving == 0)
                     {

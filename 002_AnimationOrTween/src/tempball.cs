@@ -107,7 +107,7 @@ public class tempball {
 				
 				if(position.y>=0.8f)
 				{
-					if(position.y>2.72f)
+					if(moving.y<0f)
 					{
 						moving=new Vector2(moving.x,Mathf.Abs(moving.y));
 					}

@@ -813,8 +813,8 @@ public class SENDALLINFO : SpringCat.NET.Wave.IObjectBase
 		MergeFrom((SENDALLINFO)from);
 	}
 	/// <summary>
-	/// Players are appended, not replaced. The ball is taken by reference, so afterwards both
-	/// messages share one ballinfo.
+	/// Players are appended, not replaced. The ball's fields are copied into this message's own
+	/// ballinfo.
 	/// </summary>
 	public void MergeFrom(SENDALLINFO from)
 	{
@@ -826,7 +826,7 @@ public class SENDALLINFO : SpringCat.NET.Wave.IObjectBase
 		Array.Copy(from.player_, 0, player_, index, from.player_.Length);
 
 
-		SetBall(from.GetBall());
+		ball_.MergeFrom(from.GetBall());
 
 
 
@@ -883,7 +883,7 @@ public class SENDALLINFO : SpringCat.NET.Wave.IObjectBase
 		}
 
 		// Decodes into the existing ball object, which may be shared with another message through
-		// SetBall or MergeFrom.
+		// SetBall.
 		if (ball_.Deserialize(stream) == false)
 			return false;
 
