@@ -7,13 +7,3 @@ public class gamestartbutton : MonoBehaviour {
 		gameprocess.Instance.setmode (gameprocess.GameStatus.ReadyMode);
 	}
 }
-
-
-
-
-public class pausebutton : MonoBehaviour {
-	
-	public void OnClick(){
-		gameprocess.Instance.pause();
-	}
-}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class pausebutton : MonoBehaviour {
+	
+	public void OnClick(){
+		gameprocess.Instance.pause();
+	}
+}
