@@ -134,7 +134,7 @@ public class Networker : MonoBehaviour
                 }
                 // Rewound so the handler reads the body from its start.
                 ms.Position = 0;
-                functors_[type]((SpringCat.NET.Wave.Link)null, ms);
+                functors_[type](null, ms);
                 m_PacketSize = -1;
                 Debug.Log("BufferSize:" + _GetBufSize());
             }
@@ -265,7 +265,7 @@ public class Networker : MonoBehaviour
     }
     
     //////////////////////////////////////////////////////////////////////////
-    // Properities.
+    // Properties.
     //
     public static Networker Instance
     {
@@ -363,7 +363,7 @@ public class Networker : MonoBehaviour
         Array.Reverse(header);
         uint msg_type = BitConverter.ToUInt32(header, 0);
 
-        bw.Write((msg_type)); // uint32 : id 	4
+        bw.Write(msg_type); // uint32 : id 	4
         if (msg.Serialize(ms))
         {
             byte[] send_msg = ms.ToArray();

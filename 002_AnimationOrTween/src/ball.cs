@@ -69,7 +69,7 @@ public class ball : MonoBehaviour {
 	public void process(){
 		// Sampled once so the move, the 25x velocity scale and the 0.04 s tick all use the same
 		// frame time.
-		float m_deltaTime = Time.deltaTime;
+		float deltaTime = Time.deltaTime;
 		// While a point is being scored the ball freezes, except on the result screen or after the
 		// demo game ends.
 		if((gameprocess.Instance.scoregetflag==true&&gameprocess.Instance.m_status!=gameprocess.GameStatus.GameResultMode&&gameprocess.Instance.demogameoverflag==false))
@@ -81,25 +81,19 @@ public class ball : MonoBehaviour {
 			// Atan2 / PI * 180 is the heading in degrees; a heading of 45 degrees gives 45.
 			Quaternion rot= new Quaternion (); rot.eulerAngles = new Vector3 (0.0f, 0.0f, Mathf.Atan2 (moving.y, moving.x) / Mathf.PI * 180); this.ballimg.transform.localRotation = rot;
 			this.frame++;
-			float add = 0;
 			// chile accumulates x velocity; a negative total is shifted by +0.5 before being
 			// stored back.
-			float rotation=this.chile+this.moving.x;
-			add=rotation;
-			this.chile = rotation;
+			this.chile += this.moving.x;
 			this.adder = 0.015f;
-			if(rotation<0){
-				add+=0.5f;
-				this.chile =add;
-			}else if(add>0.5f){
-				add-=0.5f;
+			if(this.chile<0){
+				this.chile += 0.5f;
 			}
 		}
 
 		
 		this.prevposition = transform.position;
 		// Velocity is in units per 1/25 s: moving.x = 2 at 60 fps moves about 0.83 units.
-		transform.position = new Vector3 (transform.position.x + this.moving.x * m_deltaTime * 25f, transform.position.y + this.moving.y * m_deltaTime * 25f,transform.position.z);
+		transform.position = new Vector3 (transform.position.x + this.moving.x * deltaTime * 25f, transform.position.y + this.moving.y * deltaTime * 25f,transform.position.z);
 		Vector3 diff = transform.position - prevposition;
 
 		float dist = Mathf.Sqrt(diff.x*diff.x+diff.y*diff.y);
@@ -113,7 +107,6 @@ public class ball : MonoBehaviour {
 				// Side walls sit at x = ±1.96; the ball is clamped onto the wall and x velocity is
 				// mirrored.
 				if(prevposition.x+addingvec.x<-1.96f||prevposition.x+addingvec.x>1.96f){
-					Quaternion rot= new Quaternion (); rot.eulerAngles = new Vector3 (0.0f, 0.0f,90); 
 					if(prevposition.x+addingvec.x<-1.96f)
 					{
 						transform.FindChild("sp").GetComponent<RubberEffect>().setIntensity(new Vector3(-1.96f,prevposition.y+addingvec.y,transform.position.z));
@@ -179,7 +172,6 @@ public class ball : MonoBehaviour {
 		else{
 			float x = transform.position.x;
 			if(x<-1.96f || x>1.96f){
-				Quaternion rot=new Quaternion();rot.eulerAngles=new Vector3(0,0,90);
 				if(x<-1.96f)
 				{
 					transform.FindChild("sp").GetComponent<RubberEffect>().setIntensity(new Vector3(-1.96f,transform.position.y,transform.position.z));
@@ -247,7 +239,7 @@ public class ball : MonoBehaviour {
 				checkland=true;
 			}
 		}
-		framerate += m_deltaTime;
+		framerate += deltaTime;
 		if(framerate>=(0.04f)){
 			framerate = 0;
 		}

@@ -39,10 +39,7 @@ public class gamecontrol : MonoBehaviour {
 		// instance.
 		if(msInstance==null)
 		{
-			keystatus=new Dictionary<string, KeyStatus>();
-			
 			msInstance=this;
-			visible=true;
 			visible=true;
 			
 			keystatus=new Dictionary<string, KeyStatus>();

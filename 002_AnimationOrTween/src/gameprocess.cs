@@ -217,8 +217,7 @@ public class gameprocess : MonoBehaviour {
 				// becomes -0.3.
 				if(i == 1)
 				{
-					Quaternion rotation = Quaternion.Euler (new Vector3(0,-90,0));
-					m_players[i].transform.FindChild("model").localRotation = rotation;
+					m_players[i].transform.FindChild("model").localRotation = Quaternion.Euler (new Vector3(0,-90,0));
 					Vector3 newcenter = m_players[i].transform.FindChild("landcrash").GetComponent<BoxCollider>().center;
 					m_players[i].transform.FindChild("landcrash").GetComponent<BoxCollider>().center = new Vector3(-newcenter.x,newcenter.y,newcenter.z);
 					newcenter = m_players[i].transform.FindChild("jumpcrash").GetComponent<BoxCollider>().center;
@@ -314,13 +313,13 @@ public class gameprocess : MonoBehaviour {
 			break;
 		case GameStatus.SelectCharacter:
 		{
-			GameObject title = Resources.Load ("ui/SelectCharacterUI") as GameObject;
-			title = Instantiate (title)as GameObject;
-			title.name = title.name.Replace ("(Clone)", string.Empty);
+			GameObject selectcharacterui = Resources.Load ("ui/SelectCharacterUI") as GameObject;
+			selectcharacterui = Instantiate (selectcharacterui)as GameObject;
+			selectcharacterui.name = selectcharacterui.name.Replace ("(Clone)", string.Empty);
 			
-			title.transform.parent = uiroot.Instance.transform;
-			title.transform.localScale = Vector3.one;
-			title.transform.localPosition = Vector3.zero;
+			selectcharacterui.transform.parent = uiroot.Instance.transform;
+			selectcharacterui.transform.localScale = Vector3.one;
+			selectcharacterui.transform.localPosition = Vector3.zero;
 			selectcharacterobject =  Resources.Load ("ui/SelectCharacter") as GameObject;
 			selectcharacterobject = Instantiate (selectcharacterobject) as GameObject;
 			selectcharacterobject.name = selectcharacterobject.name.Replace ("(Clone)", string.Empty);
@@ -432,8 +431,7 @@ public class gameprocess : MonoBehaviour {
 			UnityEngine.Random.seed = i * 10000;
 			if(i==1)
 			{
-				Quaternion rotation = Quaternion.Euler (new Vector3(0,-90,0));
-				m_players[i].transform.FindChild("model").localRotation = rotation;
+				m_players[i].transform.FindChild("model").localRotation = Quaternion.Euler (new Vector3(0,-90,0));
 				Vector3 newcenter = m_players[i].transform.FindChild("landcrash").GetComponent<BoxCollider>().center;
 				m_players[i].transform.FindChild("landcrash").GetComponent<BoxCollider>().center = new Vector3(-newcenter.x,newcenter.y,newcenter.z);
 				newcenter = m_players[i].transform.FindChild("jumpcrash").GetComponent<BoxCollider>().center;
@@ -605,11 +603,11 @@ public class gameprocess : MonoBehaviour {
 								temp.SetStatus ((byte)m_players [1].keys [i]);
 								info.AddKey (temp);
 						}
-						// Key 4 is sent only when it is pressed, while keys 0 to 3 are always sent
-						// with their state.
-						if (m_players[1].keys [4] == 1) {
+						// Jump is sent only when it is pressed, while the four direction keys are
+						// always sent with their state.
+						if (m_players[1].keys [(int)player.KeyIndex.Jump] == 1) {
 								CommonStruct.keyinfo temp = new CommonStruct.keyinfo ();
-								temp.SetKey (4);
+								temp.SetKey ((byte)player.KeyIndex.Jump);
 								temp.SetStatus (1);
 								info.AddKey (temp);
 						}

@@ -1,6 +1,5 @@
 using UnityEngine;
-public class player :
-MonoBehaviour
+public class player : MonoBehaviour
 {
     public enum PlayerType { Player, Ai, Test }
     public enum PlayerDiffcult { Easy, Normal, Hard }
@@ -266,7 +265,7 @@ MonoBehaviour
                 {
                     if (frame < 20)
                         frame = 20;
-                    else if (framedelta > (float)fps)
+                    else if (framedelta > fps)
                     {
                         framedelta = 0.0f;
                         frame++;
@@ -281,7 +280,7 @@ MonoBehaviour
                 {
                     if (frame < 25)
                         frame = 25;
-                    else if (framedelta > (float)fps)
+                    else if (framedelta > fps)
                     {
                         framedelta = 0.0f;
                         frame++;
@@ -302,13 +301,13 @@ MonoBehaviour
         }
         // In normal play the frame goes back and forth between 0 and 4, one step per call. Sliding
         // freezes it.
-        if (m_pingpoing == 0)
+        if (m_pingpong == 0)
         {
             frame++;
             if (frame > 4)
             {
                 frame = 4;
-                m_pingpoing = 1;
+                m_pingpong = 1;
             }
         }
         else
@@ -317,7 +316,7 @@ MonoBehaviour
             if (frame < 0)
             {
                 frame = 0;
-                m_pingpoing = 0;
+                m_pingpong = 0;
             }
         }
     }
@@ -337,8 +336,7 @@ MonoBehaviour
             m_animator = transform.FindChild("model").GetComponent<Animator>();
         m_animator.SetBool("moving", false);
         m_animator.Play("Idle");
-        Quaternion q = Quaternion.identity;
-        this.transform.localRotation = q;
+        this.transform.localRotation = Quaternion.identity;
     }
     public void viewframe()
     {
@@ -458,13 +456,11 @@ MonoBehaviour
 
                     if (m_position == Position.LEFT)
                     {
-                        Quaternion q = Quaternion.Euler(new Vector3(0.0f, 180.0f, 0.0f));
-                        transform.localRotation = q;
+                        transform.localRotation = Quaternion.Euler(new Vector3(0.0f, 180.0f, 0.0f));
                     }
                     else
                     {
-                        Quaternion q = Quaternion.Euler(new Vector3(0.0f, 0.0f, 0.0f));
-                        transform.localRotation = q;
+                        transform.localRotation = Quaternion.Euler(new Vector3(0.0f, 0.0f, 0.0f));
                     }
                 }
                 else if (xpos > 0f)
@@ -473,13 +469,11 @@ MonoBehaviour
                     slideangle = -90f;
                     if (m_position == Position.RIGHT)
                     {
-                        Quaternion q = Quaternion.Euler(new Vector3(0.0f, 180.0f, 0.0f));
-                        transform.localRotation = q;
+                        transform.localRotation = Quaternion.Euler(new Vector3(0.0f, 180.0f, 0.0f));
                     }
                     else
                     {
-                        Quaternion q = Quaternion.Euler(new Vector3(0.0f, 0.0f, 0.0f));
-                        transform.localRotation = q;
+                        transform.localRotation = Quaternion.Euler(new Vector3(0.0f, 0.0f, 0.0f));
                     }
                 }
                 m_slideindex = 0;
@@ -492,8 +486,7 @@ MonoBehaviour
                 return;
             }
         }
-        Quaternion qq = Quaternion.identity;
-        this.transform.localRotation = qq;
+        this.transform.localRotation = Quaternion.identity;
         tempball testb = ball;
          
         float ballX = testb.position.x;
@@ -696,7 +689,7 @@ MonoBehaviour
                             Camera.main.GetComponent<sound>().play(1);
                         m_animator.Play("Jump");
 
-                        GameObject jumpeffect = Instantiate(gameprocess.Instance.effectlist["jumpup"], new Vector3(transform.position.x, 0f, transform.position.z), Quaternion.Euler(new Vector3(-90.0f, 0f, 0f))) as GameObject;
+                        Instantiate(gameprocess.Instance.effectlist["jumpup"], new Vector3(transform.position.x, 0f, transform.position.z), Quaternion.Euler(new Vector3(-90.0f, 0f, 0f)));
                     }
                 }
                 else if (difficult == PlayerDiffcult.Easy)
@@ -708,7 +701,7 @@ MonoBehaviour
                         jump = 0f;
                         m_animator.Play("Jump");
 
-                        GameObject jumpeffect = Instantiate(gameprocess.Instance.effectlist["jumpup"], new Vector3(transform.position.x, 0f, transform.position.z), Quaternion.Euler(new Vector3(-90.0f, 0f, 0f))) as GameObject;
+                        Instantiate(gameprocess.Instance.effectlist["jumpup"], new Vector3(transform.position.x, 0f, transform.position.z), Quaternion.Euler(new Vector3(-90.0f, 0f, 0f)));
                     }
                 }
             }
@@ -771,7 +764,7 @@ MonoBehaviour
                 jump = 0f;
                 m_animator.Play("Jump");
 
-                GameObject jumpeffect = Instantiate(gameprocess.Instance.effectlist["jumpup"], new Vector3(transform.position.x, 0f, transform.position.z), Quaternion.Euler(new Vector3(-90.0f, 0f, 0f))) as GameObject;
+                Instantiate(gameprocess.Instance.effectlist["jumpup"], new Vector3(transform.position.x, 0f, transform.position.z), Quaternion.Euler(new Vector3(-90.0f, 0f, 0f)));
             }
         }
     }
@@ -789,7 +782,7 @@ MonoBehaviour
         gameprocess.Instance.m_ball.trail.SetActive(true);
         // The AI chooses 0 to 5 at random. In the near-net branch, 3 to 5 give a flat shot. Far
         // from the net, 5 is the flat fallback.
-        int moving = Random.Range(0, 6);
+        int shot = Random.Range(0, 6);
 
         if (m_position == Position.RIGHT)
         {
@@ -797,17 +790,17 @@ MonoBehaviour
             {
                 if (transform.position.x < 0.9)
                 {
-                    if (moving == 0)
+                    if (shot == 0)
                     {
                         gameprocess.Instance.m_ball.moving.x = -0.22f;
                         gameprocess.Instance.m_ball.moving.y = 0.16f;
                     }
-                    else if (moving == 1)
+                    else if (shot == 1)
                     {
                         gameprocess.Instance.m_ball.moving.x = -0.18f;
                         gameprocess.Instance.m_ball.moving.y = 0.00f;
                     }
-                    else if (moving == 2)
+                    else if (shot == 2)
                     {
                         gameprocess.Instance.m_ball.moving.x = -0.18f;
                         gameprocess.Instance.m_ball.moving.y = 0.24f;
@@ -820,7 +813,7 @@ MonoBehaviour
                 }
                 else
                 {
-                    if (moving == 3)
+                    if (shot == 3)
                     {
                         // A downward steep shot chosen from 1.25 or more off centre is rerolled
                         // after reseeding the random generator from the time, so it happens less
@@ -828,30 +821,30 @@ MonoBehaviour
                         if (Mathf.Abs(transform.position.x) >= 1.25f)
                         {
                             Random.seed = (int)(Time.time * 100000f);
-                            moving = Random.Range(0, 6);
+                            shot = Random.Range(0, 6);
                         }
                     }
-                    if (moving == 0)
+                    if (shot == 0)
                     {
                         gameprocess.Instance.m_ball.moving.x = -0.22f;
                         gameprocess.Instance.m_ball.moving.y = 0.16f;
                     }
-                    else if (moving == 1)
+                    else if (shot == 1)
                     {
                         gameprocess.Instance.m_ball.moving.x = -0.24f;
                         gameprocess.Instance.m_ball.moving.y = -0.14f;
                     }
-                    else if (moving == 2)
+                    else if (shot == 2)
                     {
                         gameprocess.Instance.m_ball.moving.x = -0.18f;
                         gameprocess.Instance.m_ball.moving.y = 0.00f;
                     }
-                    else if (moving == 3)
+                    else if (shot == 3)
                     {
                         gameprocess.Instance.m_ball.moving.x = -0.14f;
                         gameprocess.Instance.m_ball.moving.y = -0.24f;
                     }
-                    else if (moving == 4)
+                    else if (shot == 4)
                     {
                         gameprocess.Instance.m_ball.moving.x = -0.18f;
                         gameprocess.Instance.m_ball.moving.y = 0.24f;
@@ -906,17 +899,17 @@ MonoBehaviour
             {
                 if (transform.position.x > -0.9)
                 {
-                    if (moving == 0)
+                    if (shot == 0)
                     {
                         gameprocess.Instance.m_ball.moving.x = 0.22f;
                         gameprocess.Instance.m_ball.moving.y = 0.16f;
                     }
-                    else if (moving == 1)
+                    else if (shot == 1)
                     {
                         gameprocess.Instance.m_ball.moving.x = 0.18f;
                         gameprocess.Instance.m_ball.moving.y = 0.00f;
                     }
-                    else if (moving == 2)
+                    else if (shot == 2)
                     {
                         gameprocess.Instance.m_ball.moving.x = 0.18f;
                         gameprocess.Instance.m_ball.moving.y = 0.24f;
@@ -929,35 +922,35 @@ MonoBehaviour
                 }
                 else
                 {
-                    if (moving == 3)
+                    if (shot == 3)
                     {
                         if (Mathf.Abs(transform.position.x) >= 1.25f)
                         {
                             Random.seed = (int)(Time.time * 100000f);
-                            moving = Random.Range(0, 6);
+                            shot = Random.Range(0, 6);
                         }
                     }
-                    if (moving == 0)
+                    if (shot == 0)
                     {
                         gameprocess.Instance.m_ball.moving.x = 0.22f;
                         gameprocess.Instance.m_ball.moving.y = 0.16f;
                     }
-                    else if (moving == 1)
+                    else if (shot == 1)
                     {
                         gameprocess.Instance.m_ball.moving.x = 0.24f;
                         gameprocess.Instance.m_ball.moving.y = -0.14f;
                     }
-                    else if (moving == 2)
+                    else if (shot == 2)
                     {
                         gameprocess.Instance.m_ball.moving.x = 0.18f;
                         gameprocess.Instance.m_ball.moving.y = 0.00f;
                     }
-                    else if (moving == 3)
+                    else if (shot == 3)
                     {
                         gameprocess.Instance.m_ball.moving.x = 0.14f;
                         gameprocess.Instance.m_ball.moving.y = -0.24f;
                     }
-                    else if (moving == 4)
+                    else if (shot == 4)
                     {
                         gameprocess.Instance.m_ball.moving.x = 0.18f;
                         gameprocess.Instance.m_ball.moving.y = 0.24f;
@@ -1029,7 +1022,7 @@ MonoBehaviour
                 // degrees from the ball's travel.
                 float slashangle = Mathf.Atan2(gameprocess.Instance.m_ball.moving.y, gameprocess.Instance.m_ball.moving.x) * Mathf.Rad2Deg + 90f;
                 Vector3 offset = transform.FindChild("spikepoint").position - gameprocess.Instance.m_ball.transform.position;
-                GameObject slash = Instantiate(gameprocess.Instance.effectlist["slash"], gameprocess.Instance.m_ball.transform.position + offset.normalized * 0.25f, Quaternion.Euler(new Vector3(0f, 0f, slashangle))) as GameObject;
+                Instantiate(gameprocess.Instance.effectlist["slash"], gameprocess.Instance.m_ball.transform.position + offset.normalized * 0.25f, Quaternion.Euler(new Vector3(0f, 0f, slashangle)));
                 gameprocess.Instance.m_ball.transform.FindChild("sp").GetComponent<RubberEffect>().setIntensity(transform.position - new Vector3(gameprocess.Instance.m_ball.moving.x, gameprocess.Instance.m_ball.moving.y, 0f));
                 bool needeffect = false;
                 // A spike effect is added only when the ball has none, or when one is already
@@ -1226,7 +1219,7 @@ MonoBehaviour
         gameprocess.Instance.m_ball.transform.FindChild("sp").GetComponent<RubberEffect>().setIntensity(transform.position);
         Vector3 effectpos = gameprocess.Instance.m_ball.transform.position + effectoffset;
         // The hit effect is moved 0.15 toward the camera so it draws in front of the ball.
-        GameObject hiteffect = Instantiate(effect, effectpos + (Camera.main.transform.position - effectpos).normalized * 0.15f, effectrotation) as GameObject;
+        Instantiate(effect, effectpos + (Camera.main.transform.position - effectpos).normalized * 0.15f, effectrotation);
         if (gameprocess.Instance.m_status == gameprocess.GameStatus.GameMode)
             Camera.main.GetComponent<sound>().play(0);
     }
@@ -1246,7 +1239,7 @@ MonoBehaviour
                     m_animator.SetBool("isGround", false);
                     m_animator.SetFloat("upmoving", 0f);
                     m_animator.Play("Jump");
-                    GameObject jumpeffect = Instantiate(gameprocess.Instance.effectlist["jumpup"], new Vector3(transform.position.x, 0f, transform.position.z), Quaternion.Euler(new Vector3(-90.0f, 0f, 0f))) as GameObject;
+                    Instantiate(gameprocess.Instance.effectlist["jumpup"], new Vector3(transform.position.x, 0f, transform.position.z), Quaternion.Euler(new Vector3(-90.0f, 0f, 0f)));
                 }
             }
             else
@@ -1283,13 +1276,11 @@ MonoBehaviour
                                 m_slidedir = 0;
                                 if (m_position == Position.LEFT)
                                 {
-                                    Quaternion q = Quaternion.Euler(new Vector3(0.0f, 180.0f, 0.0f));
-                                    transform.localRotation = q;
+                                    transform.localRotation = Quaternion.Euler(new Vector3(0.0f, 180.0f, 0.0f));
                                 }
                                 else
                                 {
-                                    Quaternion q = Quaternion.Euler(new Vector3(0.0f, 0.0f, 0.0f));
-                                    transform.localRotation = q;
+                                    transform.localRotation = Quaternion.Euler(new Vector3(0.0f, 0.0f, 0.0f));
                                 }
                             }
                             else
@@ -1299,13 +1290,11 @@ MonoBehaviour
                                 slideangle = -90f;
                                 if (m_position == Position.RIGHT)
                                 {
-                                    Quaternion q = Quaternion.Euler(new Vector3(0.0f, 180.0f, 0.0f));
-                                    transform.localRotation = q;
+                                    transform.localRotation = Quaternion.Euler(new Vector3(0.0f, 180.0f, 0.0f));
                                 }
                                 else
                                 {
-                                    Quaternion q = Quaternion.Euler(new Vector3(0.0f, 0.0f, 0.0f));
-                                    transform.localRotation = q;
+                                    transform.localRotation = Quaternion.Euler(new Vector3(0.0f, 0.0f, 0.0f));
                                 }
                             }
                             m_slideindex = 0;
@@ -1354,22 +1343,22 @@ MonoBehaviour
     {
         m_animator.SetBool("slide", m_slide);
        
-        float j = jump / jumpduration;
+        float prevjumpprogress = jump / jumpduration;
         // The jump timer is frozen while this player holds the ball in a spike, so the player
         // hangs in the air during the hold.
         if (gameprocess.Instance.m_ball.owner != (int)m_position)
         {
             jump += Time.deltaTime;
         }
-        float jj = jump / jumpduration;
-        if (jj > 1f) jj = 1f;
-        float jj2 = jumpcurve.Evaluate(jj) * jumpup;
+        float jumpprogress = jump / jumpduration;
+        if (jumpprogress > 1f) jumpprogress = 1f;
+        float jumpheight = jumpcurve.Evaluate(jumpprogress) * jumpup;
         
-        m_animator.SetFloat("upmoving", jj2 - transform.position.y);
+        m_animator.SetFloat("upmoving", jumpheight - transform.position.y);
         // curmoving holds the position here. It becomes this frame's displacement once movement is
         // done.
         curmoving = new Vector2(transform.position.x, transform.position.y);
-        transform.position = new Vector3(transform.position.x, jumpcurve.Evaluate(jj) * jumpup, transform.position.z); ;
+        transform.position = new Vector3(transform.position.x, jumpcurve.Evaluate(jumpprogress) * jumpup, transform.position.z);
 
         // A curve value below 0 ends the jump. A landing puff appears only when the jump was still
         // under way at the start of this frame.
@@ -1377,9 +1366,9 @@ MonoBehaviour
         {
             transform.position = new Vector3(transform.position.x, 0f, transform.position.z);
             jump = jumpduration;
-            if (j < 1f)
+            if (prevjumpprogress < 1f)
             {
-                GameObject puff = Instantiate(gameprocess.Instance.effectlist["Puff"], new Vector3(transform.position.x, 0.1f, transform.position.z), Quaternion.Euler(new Vector3(0f, 0f, 0f))) as GameObject;
+                Instantiate(gameprocess.Instance.effectlist["Puff"], new Vector3(transform.position.x, 0.1f, transform.position.z), Quaternion.Euler(new Vector3(0f, 0f, 0f)));
             }
         }
         currentspeed = 2f;
@@ -1526,7 +1515,7 @@ MonoBehaviour
     public int          frame             = 0;
     float framedelta        = 0f;
     Action              m_action          = Action.Idle;
-    int                 m_pingpoing       = 0;
+    int                 m_pingpong       = 0;
     float               fps               = 0.01f;
     public int spikecount                   = 0;
 }

@@ -25,8 +25,8 @@ public class playersprite : Sprite
 
 		// Frames run five per row from the left and rows of 0.1 height from the top; frame 7 gives
 		// offset (0.4, 0.8).
-		_texOffset.x = ((float)frame%5)*0.2f;
-		_texOffset.y = 1.0f - 0.1f*(float)(1+(frame/5));
+		_texOffset.x = (frame%5)*0.2f;
+		_texOffset.y = 1.0f - 0.1f*(1+frame/5);
 	
 		material.mainTextureOffset = _texOffset;
 	}

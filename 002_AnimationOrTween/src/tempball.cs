@@ -42,13 +42,7 @@ public class tempball {
 			return 1;
 		}
 
-		float angle=0.5f;
-		
-		float chilea = chile + moving.x;
-
-		float chileb = chilea;
-
-		chile=chilea;
+		chile += moving.x;
 
 		// framerate returns to zero every fifth step, so gravity and the angle work run on that
 		// step only.
@@ -56,15 +50,9 @@ public class tempball {
 		{
 			adder=0.015f;
 			
-			if(chilea<(0.0f))
+			if(chile<0.0f)
 			{
-				angle = chileb + 0.5f;
-				
-				chile=angle;
-			}
-			else if(chileb > (0.5f))
-			{
-				angle = chileb - 0.5f;
+				chile += 0.5f;
 			}
 		}
 		
